@@ -23,7 +23,12 @@ namespace Out2Share
         /// The IDataObject instance received from the various DragEventArgs.
         /// </param>
         public OutlookDataObject( IDataObject dataObject ) : base( dataObject ) 
-        {}
+        { source = dataObject; }
+
+        /// <summary>
+        /// The IDataObject this one was built on; the two virtual-file formats are read from it.
+        /// </summary>
+        private IDataObject source;
         /// <summary>
         /// Wraps the drag data and exposes only the two virtual-file formats Outlook supplies for
         /// dragged mail: "FileGroupDescriptorW" for names and "FileContents" for data.
@@ -127,12 +132,12 @@ namespace Out2Share
         /// </returns>
         public override object GetData( string format, bool autoConvert)
         {
-            // Only the two formats used by the drop handler are passed to the base class. All
-            // other requests return null regardless of autoConvert.
+            // Only the two formats used by the drop handler are read from the wrapped data object.
+            // All other requests return null regardless of autoConvert.
             if( format == "FileGroupDescriptorW" ) {
-                return base.GetData( format );
+                return source.GetData( format );
             } else if (format == "FileContents" ) {
-                return base.GetData( format );
+                return source.GetData( format );
             } else {
                 return null;
             }

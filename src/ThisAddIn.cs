@@ -14,7 +14,9 @@ namespace Out2Share
 {
     public partial class ThisAddIn
     {
-        private TreeViewContainer tvc;
+        public static TreeViewContainer treeViewContainer;
+        private TreeViewContainer tvc { get { return treeViewContainer; } set { treeViewContainer = value; } }
+        private CustomRibbon customRibbon = new CustomRibbon();
         private Outlook.Explorer Explorer = null;
 
         private Outlook.Selection selection;
@@ -89,15 +91,33 @@ namespace Out2Share
                     } else if (eventItem != null && eventItem.FlagStatus == Outlook.OlFlagStatus.olFlagMarked) {
                         itemToRemoveFromList.Add(count);
                     } else {
-                        Marshal.ReleaseComObject(eventItem);
+                        try
+                        {
+                            Marshal.ReleaseComObject(eventItem);
+                        }
+                        catch (Exception Ex)
+                        {
+                        }
                     }
                 }
 
-                Marshal.ReleaseComObject(calendarFolderItems);
-                calendarFolderItems = null;
+                try
+                {
+                    Marshal.ReleaseComObject(calendarFolderItems);
+                    calendarFolderItems = null;
+                }
+                catch (Exception Ex)
+                {
+                }
             }
-            Marshal.ReleaseComObject(outlookApp);
-            outlookApp = null;
+            try
+            {
+                Marshal.ReleaseComObject(outlookApp);
+                outlookApp = null;
+            }
+            catch (Exception Ex)
+            {
+            }
 
             Outlook._NameSpace nameSpace=null;
             Outlook.MAPIFolder folder=null;
@@ -132,7 +152,13 @@ namespace Out2Share
                                     }
                                     else
                                     {
-                                        Marshal.ReleaseComObject(mailItem);
+                                        try
+                                        {
+                                            Marshal.ReleaseComObject(mailItem);
+                                        }
+                                        catch (Exception Ex)
+                                        {
+                                        }
                                     }
                                 }
                             }
@@ -165,6 +191,14 @@ namespace Out2Share
 
             // Collects again so the released COM wrappers are finalized promptly.
             GC.Collect();
+        }
+
+        /// <summary>
+        /// The folder shown in the active explorer.
+        /// </summary>
+        private static Outlook.MAPIFolder SelectFolder()
+        {
+            return Globals.ThisAddIn.Application.ActiveExplorer().CurrentFolder;
         }
 
         private void ThisAddIn_Shutdown(object sender, System.EventArgs e)

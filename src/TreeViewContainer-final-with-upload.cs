@@ -465,9 +465,9 @@ namespace Out2Share
         {
             ContextMenuStrip cms = sender as ContextMenuStrip;
 
-            TreeView t = (TreeView) cms.SourceControl;
+            TreeView t = treeView;
 
-            tncv = (TreeNodeCustomVar) t.SelectedNode;
+            tncv = (TreeNodeCustomVar) t.GetNodeAt( t.PointToClient( Cursor.Position ) );
         }
 
         /// <summary>
