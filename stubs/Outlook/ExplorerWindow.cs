@@ -45,7 +45,7 @@ namespace OutlookStandIn
             Controls.AddRange(new Control[] { Body, Ribbon, MenuBar });
             MainMenuStrip = MenuBar;
             foreach (string column in new[] { "Subject", "From", "Categories", "Flag" })
-                ItemList.Columns.Add(column, column == "Subject" ? 260 : 130);
+                ItemList.Columns.Add(column, column == "Subject" ? 200 : 100);
             FolderTree.Nodes.Add(Node(Root));
             FolderTree.ExpandAll();
             FolderTree.AfterSelect += (s, e) => ShowFolder((Outlook.MAPIFolder)e.Node.Tag);

@@ -105,12 +105,14 @@ namespace Microsoft.Office.Interop.Outlook
     public class DocumentItem
     {
         internal readonly string FileName;
-        internal string Subject, SenderName = "";
+        internal string SenderName = "";
         internal ListViewItem Row;
 
         internal DocumentItem(string file, MAPIFolder parent) { FileName = file; Parent = parent; Subject = Path.GetFileName(file); }
 
         public MAPIFolder Parent { get; private set; }
+
+        public string Subject { get; internal set; }
 
         // The item's cells in the list: subject, sender, categories, flag.
         internal virtual string[] Cells() { return new[] { Subject, SenderName, "", "" }; }
