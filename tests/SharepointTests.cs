@@ -76,7 +76,8 @@ namespace Out2Share.Tests
 
         public void Dispose()
         {
-            Ui.Run( () => window.Close() );
+            // A message box a failed test left open goes first.
+            Ui.Run( () => { foreach( Form form in Application.OpenForms.Cast<Form>().Where( f => f.GetType().Name == "MessageBoxForm" ).ToArray() ) form.Close(); window.Close(); } );
             if( server != null ) server.Dispose();
             typeof( TreeViewContainer ).GetField( "ENDPOINT", BindingFlags.Static | BindingFlags.NonPublic ).SetValue( null, null );
         }
