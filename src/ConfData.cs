@@ -11,12 +11,13 @@ namespace Out2Share
     public class ConfData
     {
         public ConfData( string serialized ) {
-            // Values must not contain ';' or '='. A pair without '=' throws an index error, and a
+            // Values must not contain ';'; a value runs from the first '=' to the end of its pair.
+            // An empty string holds no pair. A pair without '=' throws an index error, and a
             // duplicate key throws on Add.
-            string[] token = serialized.Split( ';' );
+            string[] token = serialized.Split( new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries );
 
             foreach( string e in token ) {
-                string[] item = e.Split( '=' );
+                string[] item = e.Split( new char[] { '=' }, 2 );
 
                 ht.Add( item[0], item[1] );
             }

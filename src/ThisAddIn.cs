@@ -110,14 +110,8 @@ namespace Out2Share
                 {
                 }
             }
-            try
-            {
-                Marshal.ReleaseComObject(outlookApp);
-                outlookApp = null;
-            }
-            catch (Exception Ex)
-            {
-            }
+            // outlookApp is the add-in's own Application object, used again below: it is not released.
+            outlookApp = null;
 
             Outlook._NameSpace nameSpace=null;
             Outlook.MAPIFolder folder=null;

@@ -29,7 +29,7 @@ namespace Out2Share
 
         /// <summary>
         /// Reads the "ENDPOINT" app setting once and caches it. When the setting is missing, a
-        /// default is built whose endpoint name is "not configured", with flag "Follow up" and
+        /// default is built whose endpoint name is CONFIGURE_STRING, with flag "Follow up" and
         /// category "Archive".
         /// </summary>
         public ConfData Conf {
@@ -46,7 +46,7 @@ namespace Out2Share
                     } else {
                         // Every key that other code reads from ht must appear here, or the lookups
                         // in CreateRootNode and UploadEndMethod throw on a fresh install.
-                        ENDPOINT = new ConfData( "CONFIGURATION_ENDPOINT_NAME=not configured;CONFIGURATION_LIBRARY=;CONFIGURATION_USER_NAME=;CONFIGURATION_USER_PWD=;CONFIGURATION_AUTH=;CONFIGURATION_PROXY_SET=False;CONFIGURATION_PROXY_ADDRESS=;CONFIGURATION_PROXY_USER=;CONFIGURATION_PROXY_PWD=;CONFIGURATION_FLAG=Follow up;CONFIGURATION_CATEGORY=Archive" );
+                        ENDPOINT = new ConfData( "CONFIGURATION_ENDPOINT_NAME=" + CONFIGURE_STRING + ";CONFIGURATION_LIBRARY=;CONFIGURATION_USER_NAME=;CONFIGURATION_USER_PWD=;CONFIGURATION_AUTH=;CONFIGURATION_PROXY_SET=False;CONFIGURATION_PROXY_ADDRESS=;CONFIGURATION_PROXY_USER=;CONFIGURATION_PROXY_PWD=;CONFIGURATION_FLAG=Follow up;CONFIGURATION_CATEGORY=Archive" );
                     }
 
                     return ENDPOINT;
@@ -158,6 +158,8 @@ namespace Out2Share
                 }
 
                 dest.BackColor = Color.Yellow;
+            } else if( overNode != null ) {
+                overNode.BackColor = Color.Transparent;
             }
 
             overNode = dest;

@@ -47,6 +47,7 @@ namespace Out2Share.Tests
                 foreach( Control x in c ) if( x is TextBox ) x.Text = x.Name;
                 c[ "endpoint" ].Text = "http://127.0.0.1:1/a/";
                 c[ "library" ].Text = library;
+                c[ "password" ].Text = "pass=word";
                 ( (ComboBox) c[ "auth" ] ).SelectedItem = "Ntlm";
                 ( (CheckBox) c[ "proxySet" ] ).Checked = true;
             }, true );
@@ -54,7 +55,8 @@ namespace Out2Share.Tests
             Assert.Equal( "http://127.0.0.1:1/a", root.Text );
             Assert.Equal( type, root.CustomAttributes[ "type" ] );
             cache.SetValue( null, null );
-            Assert.Equal( "ENDPOINT_NAME=http://127.0.0.1:1/a/;LIBRARY=" + library + ";USER_NAME=userName;USER_PWD=password;AUTH=Ntlm;PROXY_SET=True;PROXY_ADDRESS=proxyAddress;PROXY_USER=proxyUser;PROXY_PWD=proxyPassword;FLAG=flag;CATEGORY=category", Conf() );
+            Assert.Equal( "ENDPOINT_NAME=http://127.0.0.1:1/a/;LIBRARY=" + library + ";USER_NAME=userName;USER_PWD=pass=word;AUTH=Ntlm;PROXY_SET=True;PROXY_ADDRESS=proxyAddress;PROXY_USER=proxyUser;PROXY_PWD=proxyPassword;FLAG=flag;CATEGORY=category", Conf() );
+            Assert.Empty( new ConfData( "" ).ht );
         }
 
         [Fact]
@@ -66,8 +68,10 @@ namespace Out2Share.Tests
                 c[ "endpoint" ].Text = "x";
             }, false );
 
-            Assert.Equal( "not configuredFalseArchive", shown );
-            Assert.Equal( "not configured", root.Text );
+            // Unconfigured, the root is the marker that clicks and drops pass over.
+            Assert.Equal( "Click here to configure endpoint.FalseArchive", shown );
+            Assert.Equal( "Click here to configure endpoint.", root.Text );
+            Assert.Equal( "none", ( (TreeNodeCustomVar) root ).CustomAttributes[ "type" ] );
             Assert.Equal( before, Conf() );
         }
     }
