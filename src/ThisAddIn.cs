@@ -49,7 +49,7 @@ namespace Out2Share
         /// Deleted Items. Only items whose Categories equal the configured category exactly are
         /// changed.
         /// </summary>
-        public static void GetApplication( string CONFIGURATION_FLAG, string CONFIGURATION_CATEGORY )
+        public static void ClearArchiveCategory( string CONFIGURATION_FLAG, string CONFIGURATION_CATEGORY )
         {
             int count;
 
@@ -57,7 +57,7 @@ namespace Out2Share
             {
                 // Each COM release and lookup here is wrapped so that a failure does not stop the
                 // cleanup that follows.
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(SelectFolder());
+                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(GetCurrentFolder());
             }
             catch (Exception Ex)
             {
@@ -66,34 +66,34 @@ namespace Out2Share
 
             Outlook._Application outlookApp = Globals.ThisAddIn.Application;
 
-            Outlook.MAPIFolder calenderFolder =
-                outlookApp.ActiveExplorer().CurrentFolder as Outlook.MAPIFolder;
+            Outlook.MAPIFolder activeFolder =
+                outlookApp.ActiveExplorer().CurrentFolder;
 
             ArrayList itemToRemoveFromList = new ArrayList();
 
-            if (calenderFolder != null)
+            if (activeFolder != null)
             {
-                Outlook.Items calendarFolderItems = calenderFolder.Items;
+                Outlook.Items activeFolderItems = activeFolder.Items;
 
                 // Outlook item collections are indexed from 1, so the loop runs from 1 to Count
                 // inclusive.
-                for (count = 1; count <= calendarFolderItems.Count; count++)
+                for (count = 1; count <= activeFolderItems.Count; count++)
                 {
-                    Outlook.MailItem eventItem = calendarFolderItems[count] as Outlook.MailItem;
+                    Outlook.MailItem mailItem = activeFolderItems[count] as Outlook.MailItem;
 
                     // A mail item whose category matches is saved with an empty category and no
                     // flag.
-                    if (eventItem != null && eventItem.Categories != null && eventItem.Categories == CONFIGURATION_CATEGORY) {
+                    if (mailItem != null && mailItem.Categories != null && mailItem.Categories == CONFIGURATION_CATEGORY) {
                         // remove from Archive
-                        eventItem.Categories = "";
-                        eventItem.FlagStatus = Outlook.OlFlagStatus.olNoFlag;
-                        eventItem.Save();
-                    } else if (eventItem != null && eventItem.FlagStatus == Outlook.OlFlagStatus.olFlagMarked) {
+                        mailItem.Categories = "";
+                        mailItem.FlagStatus = Outlook.OlFlagStatus.olNoFlag;
+                        mailItem.Save();
+                    } else if (mailItem != null && mailItem.FlagStatus == Outlook.OlFlagStatus.olFlagMarked) {
                         itemToRemoveFromList.Add(count);
                     } else {
                         try
                         {
-                            Marshal.ReleaseComObject(eventItem);
+                            Marshal.ReleaseComObject(mailItem);
                         }
                         catch (Exception Ex)
                         {
@@ -103,8 +103,8 @@ namespace Out2Share
 
                 try
                 {
-                    Marshal.ReleaseComObject(calendarFolderItems);
-                    calendarFolderItems = null;
+                    Marshal.ReleaseComObject(activeFolderItems);
+                    activeFolderItems = null;
                 }
                 catch (Exception Ex)
                 {
@@ -120,18 +120,18 @@ namespace Out2Share
             {
                 // Deleted Items is processed the same way, since archived mail may already have
                 // been moved there.
-                nameSpace = (Outlook._NameSpace)Globals.ThisAddIn.Application.GetNamespace("MAPI");
+                nameSpace = Globals.ThisAddIn.Application.GetNamespace("MAPI");
                 if (nameSpace != null)
                 {
                     folder = nameSpace.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderDeletedItems);
                     if (folder != null)
                     {
-                        Outlook.Items item = folder.Items;
-                        if (item != null)
+                        Outlook.Items items = folder.Items;
+                        if (items != null)
                         {
-                            for (count = 1; count <= item.Count; count++)
+                            for (count = 1; count <= items.Count; count++)
                             {
-                                Outlook.MailItem mailItem = item[count] as Outlook.MailItem;
+                                Outlook.MailItem mailItem = items[count] as Outlook.MailItem;
                                 if (mailItem != null)
                                 {
                                     if (mailItem.Categories != null && mailItem.Categories == CONFIGURATION_CATEGORY)                                    
@@ -157,8 +157,8 @@ namespace Out2Share
                                 }
                             }
 
-                            Marshal.ReleaseComObject(item);
-                            item = null;
+                            Marshal.ReleaseComObject(items);
+                            items = null;
                         }
                     }
                 }
@@ -190,7 +190,7 @@ namespace Out2Share
         /// <summary>
         /// The folder shown in the active explorer.
         /// </summary>
-        private static Outlook.MAPIFolder SelectFolder()
+        private static Outlook.MAPIFolder GetCurrentFolder()
         {
             return Globals.ThisAddIn.Application.ActiveExplorer().CurrentFolder;
         }
@@ -209,7 +209,7 @@ namespace Out2Share
             {
                 Outlook.MAPIFolder currentFolder = Application.ActiveExplorer().CurrentFolder;
 
-                ((TreeViewContainer) tvc).currentFolder = currentFolder.FolderPath;
+                tvc.currentFolder = currentFolder.FolderPath;
             }
             catch (Exception Ex)
             {

@@ -448,7 +448,7 @@ namespace Out2Share
             targetNode.SelectedImageIndex = savedImage;
             targetNode = null;
 
-            ThisAddIn.GetApplication( Conf.ht[ "CONFIGURATION_FLAG" ], Conf.ht[ "CONFIGURATION_CATEGORY" ] );
+            ThisAddIn.ClearArchiveCategory( Conf.ht[ "CONFIGURATION_FLAG" ], Conf.ht[ "CONFIGURATION_CATEGORY" ] );
         }
 
         private void ErrorOnThreadMethod( string message )
