@@ -89,7 +89,7 @@ namespace Out2Share
         /// <summary>
         /// Node under the context menu, captured when the menu opens and used by Refresh and Open.
         /// </summary>
-        private TreeNodeCustomVar tncv;
+        private TreeNodeCustomVar contextMenuNode;
         /// <summary>
         /// Outlook folder path of the current mail folder, updated on folder switch and passed to
         /// every upload.
@@ -220,33 +220,33 @@ namespace Out2Share
                     text = text.Substring( 0, text.Length - 1 );
                 }
 
-                TreeNodeCustomVar tvv = new TreeNodeCustomVar( text );
+                TreeNodeCustomVar rootNode = new TreeNodeCustomVar( text );
 
-                treeView.Nodes.Add(tvv);
+                treeView.Nodes.Add(rootNode);
 
-                tvv.CustomAttributes.Add( "url", text );
-                tvv.ImageIndex = 0;
-                tvv.SelectedImageIndex = 0;
-                tvv.CustomAttributes.Add( "expanded", false );
+                rootNode.CustomAttributes.Add( "url", text );
+                rootNode.ImageIndex = 0;
+                rootNode.SelectedImageIndex = 0;
+                rootNode.CustomAttributes.Add( "expanded", false );
 
-                // se non Ã¨ un custom attribute di tipo configure
+                // unless the root is the configure marker
                 if (text != TreeViewContainer.CONFIGURE_STRING) {
                     // check library
                     if( Conf.ht[ "CONFIGURATION_LIBRARY" ].Trim().Length > 0 ) {
                         // When a library is configured, the root itself is a library and can take
                         // drops directly. Otherwise it is a site that lists its children when
                         // clicked.
-                        tvv.CustomAttributes.Add( "type", "library" );
-                        tvv.CustomAttributes.Add( "library", Conf.ht[ "CONFIGURATION_LIBRARY" ].Trim() );
+                        rootNode.CustomAttributes.Add( "type", "library" );
+                        rootNode.CustomAttributes.Add( "library", Conf.ht[ "CONFIGURATION_LIBRARY" ].Trim() );
                     } else {
-                        tvv.CustomAttributes.Add( "type", "site" );
+                        rootNode.CustomAttributes.Add( "type", "site" );
                     }
                 } else {
-                    tvv.CustomAttributes.Add( "type", "none" );
+                    rootNode.CustomAttributes.Add( "type", "none" );
                 }
 
-                tvv.ImageIndex = 0;
-                tvv.ContextMenuStrip = contextMenuStrip1;
+                rootNode.ImageIndex = 0;
+                rootNode.ContextMenuStrip = contextMenuStrip1;
             }
         }
 
@@ -281,9 +281,9 @@ namespace Out2Share
             Point p = new Point( e.X, e.Y );
 
             // Mouse click coordinates are already client coordinates, so no conversion is needed.
-            TreeNodeCustomVar _targetNode = (TreeNodeCustomVar) treeView.GetNodeAt( p );
+            TreeNodeCustomVar clickedNode = (TreeNodeCustomVar) treeView.GetNodeAt( p );
 
-            ExpandTreeNode( _targetNode );
+            ExpandTreeNode( clickedNode );
         }
 
         /// <summary>
@@ -291,14 +291,14 @@ namespace Out2Share
         /// list their subsites and libraries, while libraries and folders list their folders. Index
         /// 3 is the loading animation.
         /// </summary>
-        private void ExpandTreeNode( TreeNodeCustomVar _targetNode )
+        private void ExpandTreeNode( TreeNodeCustomVar node )
         {
             // This cast runs before the null check below, so a null node throws here.
-            bool expanded = (bool)_targetNode.CustomAttributes[ "expanded" ];
-            string type = _targetNode.CustomAttributes[ "type" ].ToString();
+            bool expanded = (bool)node.CustomAttributes[ "expanded" ];
+            string type = node.CustomAttributes[ "type" ].ToString();
 
-            if( type == "site" && _targetNode != null && targetNode == null && !expanded ) {
-                targetNode = _targetNode;
+            if( type == "site" && node != null && targetNode == null && !expanded ) {
+                targetNode = node;
 
                 url = targetNode.CustomAttributes[ "url" ].ToString();
 
@@ -315,8 +315,8 @@ namespace Out2Share
                 selectListThread.Start();
             }
 
-            if( ( type == "library" || type == "folder" ) && _targetNode != null && targetNode == null && !expanded ) {
-                targetNode = _targetNode;
+            if( ( type == "library" || type == "folder" ) && node != null && targetNode == null && !expanded ) {
+                targetNode = node;
 
                 url = targetNode.CustomAttributes[ "url" ].ToString();
                 string library = targetNode.CustomAttributes[ "library" ].ToString();
@@ -340,8 +340,7 @@ namespace Out2Share
         /// </summary>
         private void AddListItemMethod(XElement xElementWeb, XElement xElementList)
         {
-            foreach( XElement eachElement in xElementWeb.Descendants() ) {
-                XElement xElement = eachElement;
+            foreach( XElement xElement in xElementWeb.Descendants() ) {
                 string title = xElement.Attribute( "Title" ).Value;
 
                 TreeNodeCustomVar t = new TreeNodeCustomVar( title );
@@ -356,8 +355,7 @@ namespace Out2Share
                 t.ContextMenuStrip = contextMenuStrip1;
             }
 
-            foreach( XElement eachElement in xElementList.Descendants() ) {
-                XElement xElement = eachElement;
+            foreach( XElement xElement in xElementList.Descendants() ) {
                 string title = xElement.Attribute( "Title" ).Value;
 
                 string hidden = xElement.Attribute( "Hidden" ).Value;
@@ -370,9 +368,9 @@ namespace Out2Share
                     t.CustomAttributes[ "type" ] = "library";
                     t.CustomAttributes[ "url" ] = url;
 
-                    string ds = xElement.Attribute( "DefaultViewUrl" ).Value.ToString();
+                    string ds = xElement.Attribute( "DefaultViewUrl" ).Value;
 
-                    // rimuovo il nome del sito web
+                    // removes the site's path, keeping the library's folder name
                     if( url.Length > 8 && url.IndexOf( "/", 8 ) > 0 ) {
                         string websiteurl = url.Substring(url.IndexOf( "/", 8 ));
 
@@ -412,9 +410,7 @@ namespace Out2Share
         {
             if( urls.Count > 0 ) {
                 foreach( string eachUrl in urls ) {
-                    string url = eachUrl;
-
-                    TreeNodeCustomVar t = new TreeNodeCustomVar( url.Substring( url.LastIndexOf( "/" ) + 1 ) );
+                    TreeNodeCustomVar t = new TreeNodeCustomVar( eachUrl.Substring( eachUrl.LastIndexOf( "/" ) + 1 ) );
                     t.ImageIndex = 2;
                     t.SelectedImageIndex = 2;
                     t.CustomAttributes[ "expanded" ] = false;
@@ -465,11 +461,7 @@ namespace Out2Share
 
         private void contextMenuStrip1_Opened(object sender, EventArgs e)
         {
-            ContextMenuStrip cms = sender as ContextMenuStrip;
-
-            TreeView t = treeView;
-
-            tncv = (TreeNodeCustomVar) t.GetNodeAt( t.PointToClient( Cursor.Position ) );
+            contextMenuNode = (TreeNodeCustomVar) treeView.GetNodeAt( treeView.PointToClient( Cursor.Position ) );
         }
 
         /// <summary>
@@ -478,29 +470,29 @@ namespace Out2Share
         /// </summary>
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool expanded = (bool) tncv.CustomAttributes[ "expanded" ];
+            bool expanded = (bool) contextMenuNode.CustomAttributes[ "expanded" ];
 
             if( expanded ) {
-                while( tncv.Nodes.Count > 0 ) {
-                    tncv.Nodes[ 0 ].Remove();
+                while( contextMenuNode.Nodes.Count > 0 ) {
+                    contextMenuNode.Nodes[ 0 ].Remove();
                 }
             }
 
-            tncv.CustomAttributes[ "expanded" ] = false;
+            contextMenuNode.CustomAttributes[ "expanded" ] = false;
 
-            ExpandTreeNode( tncv );
+            ExpandTreeNode( contextMenuNode );
         }
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try {
-                string url = tncv.CustomAttributes[ "url" ].ToString();
+                string url = contextMenuNode.CustomAttributes[ "url" ].ToString();
 
-                string type = tncv.CustomAttributes["type"].ToString();
+                string type = contextMenuNode.CustomAttributes["type"].ToString();
 
                 if (type == "library" || type == "folder")
                 {
-                    string library = tncv.CustomAttributes["library"].ToString();                    
+                    string library = contextMenuNode.CustomAttributes["library"].ToString();                    
                     // For libraries and folders, the library value is appended to the site url to
                     // form the address that is opened.
                     url = url + "/" + library;
