@@ -95,9 +95,7 @@ namespace Out2Share
         public override object GetData( string format )
         {
             // Goes through the two-argument override below, so every other format returns null.
-            object data = this.GetData(format, true);
-
-            return data;
+            return this.GetData(format, true);
         }
 
         /// <summary> 

@@ -20,8 +20,7 @@ namespace Out2Share {
                 // OutlookItem is typed as object, so Parent and then FolderPath are read by late
                 // binding on the COM item.
                 object parent = outlookItem.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.GetField, null, outlookItem, null);
-                object tmp2 = parent.GetType().InvokeMember("FolderPath", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.GetField, null, parent, null);
-                string folderPath = tmp2.ToString();
+                string folderPath = parent.GetType().InvokeMember("FolderPath", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.GetField, null, parent, null).ToString();
                 // Keeps only the last segment, so \\Mailbox\Inbox gives Inbox. A path with no
                 // separator, or one only at index 0, passes unchanged.
                 if ((folderPath.LastIndexOf("\\") > 0)) {

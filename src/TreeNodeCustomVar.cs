@@ -2,12 +2,12 @@ namespace Out2Share
 {
     public class TreeNodeCustomVar : System.Windows.Forms.TreeNode
     {
-        private System.Collections.Hashtable v;
+        private System.Collections.Hashtable customAttributes;
 
         public System.Collections.Hashtable CustomAttributes
         {
-            get { return v; }
-            set { v = value; }
+            get { return customAttributes; }
+            set { customAttributes = value; }
         }
 
         /// <summary>
